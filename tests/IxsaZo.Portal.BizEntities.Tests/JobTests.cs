@@ -1,0 +1,117 @@
+using System;
+using IxsaZo.Portal.BizEntities;
+using Xunit;
+
+namespace IxsaZo.Portal.BizEntities.Tests
+{
+    /// <summary>
+    /// One short test for each job a caller runs.
+    /// </summary>
+    public class JobTests
+    {
+        private static ManList Men(params int[] ids)
+        {
+            ManList list = new ManList();
+            foreach (int id in ids)
+            {
+                ManObject man = new ManObject();
+                man.FieldID = id;
+                list.Add(man);
+            }
+            return list;
+        }
+
+        [Fact]
+        public void LoadFillsFieldsFromNamedColumns()
+        {
+            ProductInfoObject product = new ProductInfoObject(Rows.One(
+                "ProductID", 7, "ProductName", "Tea", "PY", "cha",
+                "AddDate", new DateTime(2026, 1, 5), "Quantity", 40));
+
+            Assert.Equal(7, product.ProductID);
+            Assert.Equal("Tea", product.ProductName);
+            Assert.Equal("cha", product.Py);
+            Assert.Equal(new DateTime(2026, 1, 5), product.AddDate);
+            Assert.Equal(40, product.Quantity);
+        }
+
+        [Fact]
+        public void EntityToJsonWritesEveryFieldInItsKeyStyle()
+        {
+            ManObject man = new ManObject(Rows.One(
+                "FieldID", 3, "FieldName", "Fax", "FieldTitle", "Fax no.",
+                "FieldCustomTitle", "Fax", "FieldValue", "a\"b"));
+
+            Assert.Equal("{FieldID:3,FieldName:\"Fax\",FieldTitle:\"Fax no.\",FieldCustomTitle:\"Fax\",FieldValue:\"a\\\"b\"}",
+                man.ToJson());
+
+            CompanyInfoObject company = new CompanyInfoObject();
+            company.CompanyID = 2;
+            Assert.StartsWith("{\"CompanyID\":2,\"CompanyName\":\"\",", company.ToJson());
+            Assert.EndsWith(",\"Remark\":\"\"}", company.ToJson());
+        }
+
+        [Fact]
+        public void ListHoldsAddsInsertsAndRemoves()
+        {
+            ManList list = Men(1, 2);
+            ManObject three = new ManObject();
+            three.FieldID = 3;
+            list.Insert(0, three);
+            list.AddRange(Men(4));
+            list.AddRange(new ManObject[] { new ManObject() });
+
+            Assert.Equal(5, list.Count);
+            Assert.Same(three, list[0]);
+            Assert.Equal(0, list.IndexOf(three));
+            Assert.True(list.Contains(three));
+
+            list.Remove(three);
+            Assert.False(list.Contains(three));
+            ManObject[] copy = new ManObject[4];
+            list.CopyTo(copy, 0);
+            int sum = 0;
+            foreach (ManObject man in list)
+            {
+                sum += man.FieldID;
+            }
+            Assert.Equal(1, copy[0].FieldID);
+            Assert.Equal(7, sum);
+        }
+
+        [Fact]
+        public void PaginationTakesOneBasedPages()
+        {
+            ManList list = Men(1, 2, 3, 4, 5);
+
+            Assert.Equal(3, list.TotalPages(2));
+            ManList page = list.Pagination(2, 2);
+            Assert.Equal(2, page.Count);
+            Assert.Equal(3, page[0].FieldID);
+            Assert.Equal(4, page[1].FieldID);
+        }
+
+        [Fact]
+        public void SortOrdersByIdAscendingOrDescending()
+        {
+            ManList list = Men(5, 1, 4);
+
+            list.Sort(ManList.ManSortBy.FieldIDOrderByDesc);
+            Assert.Equal(new[] { 5, 4, 1 }, new[] { list[0].FieldID, list[1].FieldID, list[2].FieldID });
+            list.Sort();
+            Assert.Equal(new[] { 1, 4, 5 }, new[] { list[0].FieldID, list[1].FieldID, list[2].FieldID });
+            list.Sort(1);
+            Assert.Equal(5, list[0].FieldID);
+        }
+
+        [Fact]
+        public void ListToJsonWritesTotalCountAndEntities()
+        {
+            ManList list = Men(1, 2);
+            list.TotalCount = 9;
+
+            Assert.Equal("{TotalCount:9,List:[" + list[0].ToJson() + "," + list[1].ToJson() + "]}", list.ToJson());
+            Assert.Equal("{TotalCount:0,List:[]}", new ManList().ToJson());
+        }
+    }
+}
