@@ -16,7 +16,7 @@ namespace IxsaZo.Portal.BizEntities
     {
         /// <summary>
         /// Lazy map from the text of each ReportID-like key, here CompanyID, to its list position.
-        /// It is built on the first Get and rebuilt only after Insert or Remove set
+        /// It is built on the first Get and rebuilt after Add, Insert, Remove or Sort set
         /// innerListChanged.
         /// </summary>
         private Dictionary<string, int> indexerForPrimaryKeys = null;
@@ -89,7 +89,9 @@ namespace IxsaZo.Portal.BizEntities
 
         public int Add(CompanyInfoObject value)
         {
-            return List.Add(value);
+            int index = List.Add(value);
+            innerListChanged = true;
+            return index;
         }
 
         public void AddRange(CompanyInfoObject[] value)
@@ -269,16 +271,19 @@ namespace IxsaZo.Portal.BizEntities
         public void Sort()
         {
             InnerList.Sort(new CompanyInfoListComparer());
+            innerListChanged = true;
         }
 
         public void Sort(int sortBy)
         {
             InnerList.Sort(new CompanyInfoListComparer(sortBy));
+            innerListChanged = true;
         }
 
         public void Sort(CompanyInfoSortBy sortBy)
         {
             InnerList.Sort(new CompanyInfoListComparer(sortBy));
+            innerListChanged = true;
         }
         #endregion
 

@@ -25,7 +25,7 @@ namespace IxsaZo.Portal.BizEntities {
         private int totalCount = 0; // 默认情况下，记录集中的总数量是0
 
         /// <summary>
-        /// Add, Insert and Remove set this flag so that the next Get rebuilds the GroupID index.
+        /// Add, Insert, Remove and Sort set this flag so the next Get rebuilds the GroupID index.
         /// </summary>
         private bool innerListChanged = false;
 
@@ -194,6 +194,7 @@ namespace IxsaZo.Portal.BizEntities {
         {
             // With no argument the enum default applies, which is ascending by GroupID.
             this.InnerList.Sort(new ContactGroupListComparer());
+            innerListChanged = true;
         }
 
         /// <summary>
@@ -203,11 +204,13 @@ namespace IxsaZo.Portal.BizEntities {
         public void Sort(int sortBy)
         {
             this.InnerList.Sort(new ContactGroupListComparer(sortBy));
+            innerListChanged = true;
         }
 
         public void Sort(ContactGroupSortBy sortBy)
         {
             this.InnerList.Sort(new ContactGroupListComparer(sortBy));
+            innerListChanged = true;
         }
 
 		public ContactGroupListEnumerator GetEnumerator()

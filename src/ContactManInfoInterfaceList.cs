@@ -25,8 +25,8 @@ namespace IxsaZo.Portal.BizEntities {
         private int totalCount = 0; // 默认情况下，记录集中的总数量是0
 
         /// <summary>
-        /// Add, Insert and Remove set this flag so that the next Get rebuilds the InterfaceID
-        /// index.
+        /// Add, Insert, Remove and Sort set this flag so that the next Get rebuilds the
+        /// InterfaceID index.
         /// </summary>
         private bool innerListChanged = false;
 
@@ -197,6 +197,7 @@ namespace IxsaZo.Portal.BizEntities {
         {
             // The default enum value sorts ascending by InterfaceID.
             this.InnerList.Sort(new ContactManInfoInterfaceListComparer());
+            innerListChanged = true;
         }
 
         /// <summary>
@@ -206,11 +207,13 @@ namespace IxsaZo.Portal.BizEntities {
         public void Sort(int sortBy)
         {
             this.InnerList.Sort(new ContactManInfoInterfaceListComparer(sortBy));
+            innerListChanged = true;
         }
 
         public void Sort(ContactManInfoInterfaceSortBy sortBy)
         {
             this.InnerList.Sort(new ContactManInfoInterfaceListComparer(sortBy));
+            innerListChanged = true;
         }
 
 		public ContactManInfoInterfaceListEnumerator GetEnumerator()

@@ -24,7 +24,7 @@ namespace IxsaZo.Portal.BizEntities
         /// </summary>
         private int totalCount = 0;
         /// <summary>
-        /// Add, Insert and Remove set this flag so the next Get rebuilds its position map.
+        /// Add, Insert, Remove and Sort set this flag so the next Get rebuilds its position map.
         /// </summary>
         private bool innerListChanged = false;
 		
@@ -238,6 +238,7 @@ namespace IxsaZo.Portal.BizEntities
             // The default comparer sorts by CustomID ascending, because that is the enum's first
             // member and the zero value of sortBy.
             InnerList.Sort(new FieldCustomListComparer());
+            innerListChanged = true;
         }
 
         public void Sort(int sortBy)
@@ -245,11 +246,13 @@ namespace IxsaZo.Portal.BizEntities
             // Any int is cast without checking. Values other than 0 and 1 fall to the comparer's
             // default branch, which sorts ascending.
             InnerList.Sort(new FieldCustomListComparer(sortBy));
+            innerListChanged = true;
         }
 
         public void Sort(FieldCustomSortBy sortBy)
         {
             InnerList.Sort(new FieldCustomListComparer(sortBy));
+            innerListChanged = true;
         }
 		
 		/// <summary>

@@ -130,9 +130,9 @@ namespace IxsaZo.Portal.BizEntities
 
         /// <summary>
         /// The index maps GoodsUnitID as text to a list position. It is built on the first call and
-        /// after Add, Insert or Remove. For IDs 5 and 12 at positions 0 and 1 the keys are "5"→0
-        /// and "12"→1, so Get(12) returns the second item. Two items with the same GoodsUnitID make
-        /// Dictionary.Add throw ArgumentException. An absent ID returns null.
+        /// after Add, Insert, Remove or Sort. For IDs 5 and 12 at positions 0 and 1 the keys are
+        /// "5"→0 and "12"→1, so Get(12) returns the second item. Two items with the same
+        /// GoodsUnitID make Dictionary.Add throw ArgumentException. An absent ID returns null.
         /// </summary>
         public InvGoodsUnitObject Get(int goodsUnitID)
         {
@@ -242,9 +242,9 @@ namespace IxsaZo.Portal.BizEntities
         /// <summary>
         /// ArrayList.Sort is not stable, so items with equal GoodsUnitID may swap places.
         /// </summary>
-        public void Sort() { this.InnerList.Sort(new InvGoodsUnitListComparer()); }
-        public void Sort(int sortBy) { this.InnerList.Sort(new InvGoodsUnitListComparer(sortBy)); }
-        public void Sort(InvGoodsUnitSortBy sortBy) { this.InnerList.Sort(new InvGoodsUnitListComparer(sortBy)); }
+        public void Sort() { this.InnerList.Sort(new InvGoodsUnitListComparer()); innerListChanged = true; }
+        public void Sort(int sortBy) { this.InnerList.Sort(new InvGoodsUnitListComparer(sortBy)); innerListChanged = true; }
+        public void Sort(InvGoodsUnitSortBy sortBy) { this.InnerList.Sort(new InvGoodsUnitListComparer(sortBy)); innerListChanged = true; }
 
         /// <summary>
         /// Lets foreach yield InvGoodsUnitObject without a cast. The wrapped ArrayList enumerator

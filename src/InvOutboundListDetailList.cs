@@ -226,7 +226,7 @@ namespace IxsaZo.Portal.BizEntities
         public InvOutboundListDetailObject Get( int detailID )
         {
             // The index from DetailID text to position is rebuilt only when it is missing or after
-            // Add, Insert or Remove.
+            // Add, Insert, Remove or Sort.
             if( indexerForPrimaryKeys == null || innerListChanged )
             {
                 innerListChanged = false;
@@ -309,6 +309,7 @@ namespace IxsaZo.Portal.BizEntities
         {
             // The default comparer sorts by DetailID ascending.
             InnerList.Sort( new InvOutboundListDetailListComparer() );
+            innerListChanged = true;
         }
 
 		/// <summary>
@@ -319,6 +320,7 @@ namespace IxsaZo.Portal.BizEntities
 		{
             // Values other than 0 and 1 fall to the default branch, which sorts ascending.
             InnerList.Sort( new InvOutboundListDetailListComparer( sortBy ) );
+            innerListChanged = true;
 		}
 
 		/// <summary>
@@ -328,6 +330,7 @@ namespace IxsaZo.Portal.BizEntities
 		public void Sort( InvOutboundListDetailSortBy sortBy )
 		{
             InnerList.Sort( new InvOutboundListDetailListComparer( sortBy ) );
+            innerListChanged = true;
 		}
         
 		#endregion

@@ -25,8 +25,8 @@ namespace IxsaZo.Portal.BizEntities {
         private int totalCount = 0; // 默认情况下，记录集中的总数量是0
 
         /// <summary>
-        /// Add, Insert and Remove set this flag so that the next Get rebuilds the OutboundListID
-        /// index.
+        /// Add, Insert, Remove and Sort set this flag so that the next Get rebuilds the
+        /// OutboundListID index.
         /// </summary>
         private bool innerListChanged = false;
 
@@ -196,6 +196,7 @@ namespace IxsaZo.Portal.BizEntities {
         {
             // Ascending by OutboundListID, the enum's default value.
             this.InnerList.Sort(new InvOutboundListListComparer());
+            innerListChanged = true;
         }
 
         /// <summary>
@@ -205,11 +206,13 @@ namespace IxsaZo.Portal.BizEntities {
         public void Sort(int sortBy)
         {
             this.InnerList.Sort(new InvOutboundListListComparer(sortBy));
+            innerListChanged = true;
         }
 
         public void Sort(InvOutboundListSortBy sortBy)
         {
             this.InnerList.Sort(new InvOutboundListListComparer(sortBy));
+            innerListChanged = true;
         }
 
 		public InvOutboundListListEnumerator GetEnumerator()

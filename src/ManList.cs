@@ -204,9 +204,9 @@ namespace IxsaZo.Portal.BizEntities
         /// <returns></returns>
         public ManObject Get(int fieldID)
         {
-            // The FieldID lookup is built on the first Get and rebuilt after any Add, Insert or
-            // Remove, since those set innerListChanged. It maps each ID's string form to the
-            // record's position.
+            // The FieldID lookup is built on the first Get and rebuilt after any Add, Insert,
+            // Remove or Sort, since those set innerListChanged. It maps each ID's string form to
+            // the record's position.
             if (indexerForPrimaryKeys == null || innerListChanged)
             {
                 innerListChanged = false;
@@ -277,16 +277,19 @@ namespace IxsaZo.Portal.BizEntities
             // ArrayList.Sort is not stable, so records with equal FieldID may change their
             // relative order.
             InnerList.Sort(new ManListComparer());
+            innerListChanged = true;
         }
 
         public void Sort(int sortBy)
         {
             InnerList.Sort(new ManListComparer(sortBy));
+            innerListChanged = true;
         }
 
         public void Sort(ManSortBy sortBy)
         {
             InnerList.Sort(new ManListComparer(sortBy));
+            innerListChanged = true;
         }
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace IxsaZo.Portal.BizEntities {
         private int totalCount = 0; // 默认情况下，记录集中的总数量是0
 
         /// <summary>
-        /// Add, Insert and Remove set this flag so that the next Get rebuilds the MemberID index.
+        /// Add, Insert, Remove and Sort set this flag so the next Get rebuilds the MemberID index.
         /// </summary>
         private bool innerListChanged = false;
 
@@ -194,6 +194,7 @@ namespace IxsaZo.Portal.BizEntities {
         {
             // Defaults to ascending by MemberID.
             this.InnerList.Sort(new MemberInfoListComparer());
+            innerListChanged = true;
         }
 
         /// <summary>
@@ -202,11 +203,13 @@ namespace IxsaZo.Portal.BizEntities {
         public void Sort(int sortBy)
         {
             this.InnerList.Sort(new MemberInfoListComparer(sortBy));
+            innerListChanged = true;
         }
 
         public void Sort(MemberInfoSortBy sortBy)
         {
             this.InnerList.Sort(new MemberInfoListComparer(sortBy));
+            innerListChanged = true;
         }
 
 		public MemberInfoListEnumerator GetEnumerator()

@@ -16,8 +16,8 @@ namespace IxsaZo.Portal.BizEntities
     public sealed class ReportListList : CollectionBase,IJson
     {
         /// <summary>
-        /// Lazy map from ReportID text to list position. It is rebuilt on the next Get only after
-        /// Insert or Remove set innerListChanged.
+        /// Lazy map from ReportID text to list position. It is rebuilt on the next Get after Add,
+        /// Insert, Remove or Sort set innerListChanged.
         /// </summary>
         private Dictionary<string, int> indexerForPrimaryKeys = null;
 
@@ -88,7 +88,9 @@ namespace IxsaZo.Portal.BizEntities
 
         public int Add(ReportListObject value)
         {
-            return List.Add(value);
+            int index = List.Add(value);
+            innerListChanged = true;
+            return index;
         }
 
         public void AddRange(ReportListObject[] value)
@@ -260,16 +262,19 @@ namespace IxsaZo.Portal.BizEntities
         public void Sort()
         {
             InnerList.Sort(new ReportListListComparer());
+            innerListChanged = true;
         }
 
         public void Sort(int sortBy)
         {
             InnerList.Sort(new ReportListListComparer(sortBy));
+            innerListChanged = true;
         }
 
         public void Sort(ReportListSortBy sortBy)
         {
             InnerList.Sort(new ReportListListComparer(sortBy));
+            innerListChanged = true;
         }
         #endregion
 

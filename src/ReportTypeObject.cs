@@ -80,7 +80,9 @@ namespace IxsaZo.Portal.BizEntities
 
 		public int Add(ReportTypeObject value)
 		{
-			return List.Add(value);
+			int index=List.Add(value);
+			innerListChanged=true;
+			return index;
 		}
 
 
@@ -146,8 +148,8 @@ namespace IxsaZo.Portal.BizEntities
 
 		public ReportTypeObject Get(int recordID)
 		{
-			// The RecordID index is built on the first lookup and rebuilt only when Insert or
-			// Remove have marked it stale, since those shift item positions.
+			// The RecordID index is built on the first lookup and rebuilt when Add, Insert, Remove
+			// or Sort have marked it stale, since those shift item positions.
 			if(indexerForPrimaryKeys==null || innerListChanged)
 			{
 				innerListChanged=false;
@@ -220,16 +222,19 @@ namespace IxsaZo.Portal.BizEntities
 		public void Sort()
 		{
 			this.InnerList.Sort(new ReportTypeListComparer());
+			innerListChanged=true;
 		}
 
 		public void Sort(int sortBy)
 		{
 			this.InnerList.Sort(new ReportTypeListComparer(sortBy));
+			innerListChanged=true;
 		}
 
 		public void Sort(ReportTypeSortBy sortBy)
 		{
 			this.InnerList.Sort(new ReportTypeListComparer(sortBy));
+			innerListChanged=true;
 		}
 
 		private sealed class ReportTypeListComparer: IComparer

@@ -23,7 +23,7 @@ namespace IxsaZo.Portal.BizEntities
 		/// </summary>
 		private int totalCount = 0;
 		/// <summary>
-		/// Only Add, Insert and Remove set this flag, and Get clears it when it rebuilds the map.
+		/// Add, Insert, Remove and Sort set this flag, and Get clears it when it rebuilds the map.
 		/// </summary>
 		private bool innerListChanged = false;
 
@@ -316,16 +316,19 @@ namespace IxsaZo.Portal.BizEntities
 		public void Sort()
 		{
 			InnerList.Sort(new SysFieldCaptionCustomListComparer());
+			this.innerListChanged = true;
 		}
 
 		public void Sort(int sortBy)
 		{
 			InnerList.Sort(new SysFieldCaptionCustomListComparer(sortBy));
+			this.innerListChanged = true;
 		}
 
 		public void Sort(SysFieldCaptionCustomSortBy sortBy)
 		{
 			InnerList.Sort(new SysFieldCaptionCustomListComparer(sortBy));
+			this.innerListChanged = true;
 		}
 		#endregion
 

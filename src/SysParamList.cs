@@ -259,16 +259,19 @@ namespace IxsaZo.Portal.BizEntities
 		public void Sort()
 		{
 			InnerList.Sort(new SysParamListComparer());
+			innerListChanged = true;
 		}
         
 		public void Sort(int sortBy)
 		{
 			InnerList.Sort(new SysParamListComparer(sortBy));
+			innerListChanged = true;
 		}
 
 		public void Sort(SysParamSortBy sortBy)
 		{
 			InnerList.Sort(new SysParamListComparer(sortBy));
+			innerListChanged = true;
 		}
 
 		#endregion

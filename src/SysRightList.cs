@@ -261,16 +261,19 @@ namespace IxsaZo.Portal.BizEntities
 		public void Sort()
 		{
 			InnerList.Sort(new SysRightListComparer());
+			innerListChanged = true;
 		}
         
 		public void Sort(int sortBy)
 		{
 			InnerList.Sort(new SysRightListComparer(sortBy));
+			innerListChanged = true;
 		}
 
 		public void Sort(SysRightSortBy sortBy)
 		{
 			InnerList.Sort(new SysRightListComparer(sortBy));
+			innerListChanged = true;
 		}
 
 		#endregion

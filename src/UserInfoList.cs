@@ -226,7 +226,7 @@ namespace IxsaZo.Portal.BizEntities
         public UserInfoObject Get( int userID )
         {
             // The index maps UserID text to position. It is built lazily and rebuilt only when it
-            // is missing or after Add, Insert or Remove.
+            // is missing or after Add, Insert, Remove or Sort.
             if( indexerForPrimaryKeys == null || innerListChanged )
             {
                 innerListChanged = false;
@@ -311,6 +311,7 @@ namespace IxsaZo.Portal.BizEntities
         {
             // With no argument the comparer keeps its default sort order, UserIDOrderByAsc.
             InnerList.Sort( new UserInfoListComparer() );
+            innerListChanged = true;
         }
 
 		/// <summary>
@@ -322,6 +323,7 @@ namespace IxsaZo.Portal.BizEntities
             // Any int is accepted. Values other than 0 and 1 fall to the comparer's default
             // branch, which sorts ascending.
             InnerList.Sort( new UserInfoListComparer( sortBy ) );
+            innerListChanged = true;
 		}
 
 		/// <summary>
@@ -331,6 +333,7 @@ namespace IxsaZo.Portal.BizEntities
 		public void Sort( UserInfoSortBy sortBy )
 		{
             InnerList.Sort( new UserInfoListComparer( sortBy ) );
+            innerListChanged = true;
 		}
         
 		#endregion

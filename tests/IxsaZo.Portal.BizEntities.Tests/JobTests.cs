@@ -80,6 +80,46 @@ namespace IxsaZo.Portal.BizEntities.Tests
         }
 
         [Fact]
+        public void GetFindsTheEntityByIdAfterSortAndAdd()
+        {
+            ManList men = Men(5, 1, 4);
+            Assert.Equal(5, men.Get(5).FieldID);
+            men.Sort();
+            Assert.Equal(5, men.Get(5).FieldID);
+            men.Sort(1);
+            Assert.Equal(1, men.Get(1).FieldID);
+            men.Sort(ManList.ManSortBy.FieldIDOrderByAsc);
+            Assert.Equal(4, men.Get(4).FieldID);
+            Assert.Null(men.Get(2));
+
+            CompanyInfoList companies = new CompanyInfoList();
+            CompanyInfoObject first = new CompanyInfoObject();
+            first.CompanyID = 1;
+            CompanyInfoObject second = new CompanyInfoObject();
+            second.CompanyID = 2;
+            companies.Add(first);
+            Assert.Null(companies.Get(2));
+            companies.Add(second);
+            Assert.Same(second, companies.Get(2));
+            companies.Sort(CompanyInfoList.CompanyInfoSortBy.CompanyIDOrderByDesc);
+            Assert.Same(first, companies.Get(1));
+
+            ReportTypeList types = new ReportTypeList();
+            ReportTypeObject type = new ReportTypeObject();
+            type.RecordID = 3;
+            Assert.Null(types.Get(3));
+            types.Add(type);
+            Assert.Same(type, types.Get(3));
+
+            ReportListList reports = new ReportListList();
+            ReportListObject report = new ReportListObject();
+            report.ReportID = 6;
+            Assert.Null(reports.Get(6));
+            reports.Add(report);
+            Assert.Same(report, reports.Get(6));
+        }
+
+        [Fact]
         public void PaginationTakesOneBasedPages()
         {
             ManList list = Men(1, 2, 3, 4, 5);

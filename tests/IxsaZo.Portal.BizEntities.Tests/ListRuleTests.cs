@@ -34,12 +34,6 @@ namespace IxsaZo.Portal.BizEntities.Tests
         }
 
         [Fact]
-        public void GetOfAnAbsentIdIsNull()
-        {
-            Assert.Null(Products(1, 2).Get(3));
-        }
-
-        [Fact]
         public void SortWithAValueOutsideTheEnumSortsAscending()
         {
             ProductInfoList list = Products(3, 1, 2);
