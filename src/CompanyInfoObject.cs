@@ -356,10 +356,7 @@ namespace IxsaZo.Portal.BizEntities
         /// </summary>
         public override bool Equals(object obj)
         {
-            bool result = base.Equals(obj);
-            if (!result)
-                return false;
-            result = (obj != null);
+            bool result = (obj != null);
             if (!result)
                 return false;
             result = (this.GetType() == obj.GetType());

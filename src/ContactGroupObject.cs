@@ -191,7 +191,6 @@ namespace IxsaZo.Portal.BizEntities
 
 		public override bool Equals(object obj)
 		{
-			if (!base.Equals(obj)) { return false; }
 			if (object.Equals(obj, null)) { return false; }
 			if (this.GetType() != obj.GetType()) { return false; }
 

@@ -1080,7 +1080,6 @@ namespace IxsaZo.Portal.BizEntities
 
 		public override bool Equals(object obj)
 		{
-			if (!base.Equals(obj)) return false;
 			if (obj == null) return false;
 			if (GetType() != obj.GetType()) return false;
 

@@ -996,9 +996,6 @@ namespace IxsaZo.Portal.BizEntities
 	
 		public override bool Equals(object obj)
 		{
-			if( !base.Equals(obj) )
-				return false;
-
 			if( obj == null )
 				return false;
 

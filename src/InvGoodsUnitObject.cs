@@ -99,8 +99,6 @@ namespace IxsaZo.Portal.BizEntities
 
 		public override bool Equals(Object obj)
 		{
-			if(!base.Equals(obj))			
-				return false;
 			if(obj==null)
 				return false;
 			if(GetType()!=obj.GetType())

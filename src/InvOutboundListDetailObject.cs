@@ -320,7 +320,6 @@ namespace IxsaZo.Portal.BizEntities
         /// </summary>
         public override bool Equals(object obj)
         {
-            if (!base.Equals(obj)) { return false; }
             if (object.Equals(obj, null)) { return false; }
             if (this.GetType() != obj.GetType()) { return false; }
 

@@ -743,9 +743,6 @@ namespace IxsaZo.Portal.BizEntities
         /// <returns>InvOutboundListObject对象</returns>
         public override bool Equals(object obj)
         {
-            if (!base.Equals(obj))
-                return false;
-
             if (obj == null)
                 return false;
 

@@ -594,10 +594,6 @@ namespace IxsaZo.Portal.BizEntities
 
 		public override bool Equals(object obj)
 		{
-			bool equality = base.Equals(obj);
-			if (!equality)
-				return false;
-
 			if (obj == null)
 				return false;
 

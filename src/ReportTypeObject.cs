@@ -514,7 +514,6 @@ namespace IxsaZo.Portal.BizEntities
 		public override bool Equals(object obj)
 		{
 			//1. test simple conditions
-			if(!base.Equals (obj)) return false;
 			// obj is typed as object, so == here compares references and does not reach the
 			// overloaded operator.
 			if(obj == null) return false;
@@ -701,7 +700,6 @@ namespace IxsaZo.Portal.BizEntities
 		public override bool Equals(object obj)
 		{
 			//1. test simple conditions
-			if (!base.Equals(obj)) return false;
 			// obj is typed as object, so == here compares references and does not reach the
 			// overloaded operator.
 			if (obj == null) return false;
@@ -927,7 +925,6 @@ namespace IxsaZo.Portal.BizEntities
 		public override bool Equals(object obj)
 		{
 			//1. test simple conditions
-			if (!base.Equals(obj)) return false;
 			if (obj == null) return false;
 			if (GetType() != obj.GetType()) return false;
 
@@ -1205,7 +1202,6 @@ namespace IxsaZo.Portal.BizEntities
 		public override bool Equals(object obj)
 		{
 			//1. test simple conditions
-			if (!base.Equals(obj)) return false;
 			if (obj == null) return false;
 			if (GetType() != obj.GetType()) return false;
 

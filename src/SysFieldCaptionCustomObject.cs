@@ -361,8 +361,6 @@ namespace IxsaZo.Portal.BizEntities
 
 		public override bool Equals(Object obj)
 		{
-			if(!base.Equals(obj))			
-				return false;
 			if(obj==null)
 				return false;
 			// Requires an exact type match, so the as-cast below never gives null.

@@ -172,8 +172,6 @@ namespace IxsaZo.Portal.BizEntities
         /// </summary>
         public override bool Equals(object obj)
         {
-            if (!base.Equals(obj))
-                return false;
             if (obj == null)
                 return false;
             if (GetType() != obj.GetType())

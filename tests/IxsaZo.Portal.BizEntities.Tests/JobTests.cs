@@ -52,6 +52,39 @@ namespace IxsaZo.Portal.BizEntities.Tests
         }
 
         [Fact]
+        public void CopyAndCompareGoByTheId()
+        {
+            ManObject man = new ManObject();
+            man.FieldID = 3;
+            man.FieldName = "Fax";
+            ManObject copy = (ManObject)man.Clone();
+            ManObject other = new ManObject(man);
+            other.FieldID = 4;
+
+            Assert.NotSame(man, copy);
+            Assert.Equal("Fax", copy.FieldName);
+            Assert.True(copy.Equals(man));
+            Assert.True(copy == man);
+            Assert.Equal(man.GetHashCode(), copy.GetHashCode());
+            Assert.False(other.Equals(man));
+            Assert.True(other != man);
+            Assert.False(man.Equals(null));
+            Assert.True(Men(1, 3).Contains(copy));
+
+            ProductInfoObject product = new ProductInfoObject();
+            product.ProductID = 5;
+            Assert.True(product == (ProductInfoObject)product.Clone());
+            UserInfoObject user = new UserInfoObject();
+            user.UserID = 6;
+            Assert.True(user.Equals(new UserInfoObject(user)));
+            ReportTypeObject type = new ReportTypeObject();
+            type.RecordID = 7;
+            ReportTypeList types = new ReportTypeList();
+            types.Add(type);
+            Assert.Equal(0, types.IndexOf(new ReportTypeObject(type)));
+        }
+
+        [Fact]
         public void ListHoldsAddsInsertsAndRemoves()
         {
             ManList list = Men(1, 2);
