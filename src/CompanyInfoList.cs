@@ -149,6 +149,16 @@ namespace IxsaZo.Portal.BizEntities
             innerListChanged = true;
         }
 
+        protected override void OnClearComplete()
+        {
+            innerListChanged = true;
+        }
+
+        protected override void OnRemoveComplete(int index, object value)
+        {
+            innerListChanged = true;
+        }
+
 
         /// <summary>
         /// Returns null when no element has this ID. Building the map needs every element non-null

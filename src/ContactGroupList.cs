@@ -25,7 +25,8 @@ namespace IxsaZo.Portal.BizEntities {
         private int totalCount = 0; // 默认情况下，记录集中的总数量是0
 
         /// <summary>
-        /// Add, Insert, Remove and Sort set this flag so the next Get rebuilds the GroupID index.
+        /// Add, Insert, Remove, RemoveAt, Clear and Sort set this flag so the next Get rebuilds the
+        /// GroupID index.
         /// </summary>
         private bool innerListChanged = false;
 
@@ -116,6 +117,16 @@ namespace IxsaZo.Portal.BizEntities {
 		public void  Remove(ContactGroupObject value)
 		{ 
 			List.Remove(value);
+			innerListChanged = true;
+		}
+
+		protected override void OnClearComplete()
+		{
+			innerListChanged = true;
+		}
+
+		protected override void OnRemoveComplete(int index, object value)
+		{
 			innerListChanged = true;
 		}
 		

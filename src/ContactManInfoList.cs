@@ -23,8 +23,8 @@ namespace IxsaZo.Portal.BizEntities
         private Dictionary<string, int> indexerForPrimaryKeys = null;
         private int totalCount = 0;
         /// <summary>
-        /// Add, Insert, Remove and every Sort set this, so the next Get rebuilds the index; without
-        /// it the stored positions would point at the wrong entries.
+        /// Add, Insert, Remove, RemoveAt, Clear and every Sort set this, so the next Get rebuilds the
+        /// index; without it the stored positions would point at the wrong entries.
         /// </summary>
         private bool innerListChanged = false;
 
@@ -149,6 +149,16 @@ namespace IxsaZo.Portal.BizEntities
         public void Remove(ContactManInfoObject value)
         {
             List.Remove(value);
+            innerListChanged = true;
+        }
+
+        protected override void OnClearComplete()
+        {
+            innerListChanged = true;
+        }
+
+        protected override void OnRemoveComplete(int index, object value)
+        {
             innerListChanged = true;
         }
 

@@ -24,7 +24,8 @@ namespace IxsaZo.Portal.BizEntities
         /// </summary>
         private int totalCount = 0;
         /// <summary>
-        /// Add, Insert, Remove and Sort set this flag so the next Get rebuilds its position map.
+        /// Add, Insert, Remove, RemoveAt, Clear and Sort set this flag so the next Get rebuilds its
+        /// position map.
         /// </summary>
         private bool innerListChanged = false;
 		
@@ -160,6 +161,16 @@ namespace IxsaZo.Portal.BizEntities
 			this.List.Remove(value);
 
             innerListChanged = true;
+		}
+
+		protected override void OnClearComplete()
+		{
+			innerListChanged = true;
+		}
+
+		protected override void OnRemoveComplete(int index, object value)
+		{
+			innerListChanged = true;
 		}
         
         public FieldCustomObject Get(int customID)

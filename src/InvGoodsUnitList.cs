@@ -124,6 +124,16 @@ namespace IxsaZo.Portal.BizEntities
             innerListChanged = true;
         }
 
+        protected override void OnClearComplete()
+        {
+            innerListChanged = true;
+        }
+
+        protected override void OnRemoveComplete(int index, object value)
+        {
+            innerListChanged = true;
+        }
+
 
         private bool innerListChanged = false;
         private Dictionary<string, int> indexerForPrimaryKeys;

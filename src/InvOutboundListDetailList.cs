@@ -220,6 +220,16 @@ namespace IxsaZo.Portal.BizEntities
             innerListChanged = true;
 		}
 
+		protected override void OnClearComplete()
+		{
+			innerListChanged = true;
+		}
+
+		protected override void OnRemoveComplete(int index, object value)
+		{
+			innerListChanged = true;
+		}
+
         /// <summary>
         /// 获取指定实体在列表中以主键排序的内置索引器
         /// </summary>

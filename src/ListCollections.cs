@@ -44,8 +44,8 @@ namespace IxsaZo.Portal.BizEntities
         }
 
         /// <summary>
-        /// Set by Add, Insert, Remove and Sort, so the next Get rebuilds the position index instead
-        /// of reading an item from a stale slot.
+        /// Set by Add, Insert, Remove, RemoveAt, Clear and Sort, so the next Get rebuilds the position
+        /// index instead of reading an item from a stale slot.
         /// </summary>
         private bool innerListChanged = false;
 
@@ -149,6 +149,16 @@ namespace IxsaZo.Portal.BizEntities
         public void Remove(SysUserRightObject value)
         {
             this.List.Remove(value);
+            this.innerListChanged = true;
+        }
+
+        protected override void OnClearComplete()
+        {
+            this.innerListChanged = true;
+        }
+
+        protected override void OnRemoveComplete(int index, object value)
+        {
             this.innerListChanged = true;
         }
 
@@ -454,6 +464,16 @@ namespace IxsaZo.Portal.BizEntities
             this.innerListChanged = true;
         }
 
+        protected override void OnClearComplete()
+        {
+            this.innerListChanged = true;
+        }
+
+        protected override void OnRemoveComplete(int index, object value)
+        {
+            this.innerListChanged = true;
+        }
+
         /// <summary>
         /// The rebuilt index maps SortID to position. Duplicate SortIDs make the rebuild throw, and
         /// a missing key returns null.
@@ -740,6 +760,16 @@ namespace IxsaZo.Portal.BizEntities
         public void Remove(CustomerInfoObject value)
         {
             this.List.Remove(value);
+            this.innerListChanged = true;
+        }
+
+        protected override void OnClearComplete()
+        {
+            this.innerListChanged = true;
+        }
+
+        protected override void OnRemoveComplete(int index, object value)
+        {
             this.innerListChanged = true;
         }
 

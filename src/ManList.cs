@@ -197,6 +197,16 @@ namespace IxsaZo.Portal.BizEntities
             innerListChanged = true;
         }
 
+        protected override void OnClearComplete()
+        {
+            innerListChanged = true;
+        }
+
+        protected override void OnRemoveComplete(int index, object value)
+        {
+            innerListChanged = true;
+        }
+
         /// <summary>
         /// 根据FieldID返回 ManObject
         /// </summary>

@@ -208,6 +208,16 @@ namespace IxsaZo.Portal.BizEntities
             innerListChanged = true;
 		}
 
+		protected override void OnClearComplete()
+		{
+			innerListChanged = true;
+		}
+
+		protected override void OnRemoveComplete(int index, object value)
+		{
+			innerListChanged = true;
+		}
+
 		/// <summary>
 		/// 根据主键查询
 		/// </summary>

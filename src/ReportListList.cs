@@ -148,6 +148,16 @@ namespace IxsaZo.Portal.BizEntities
             innerListChanged = true;
         }
 
+        protected override void OnClearComplete()
+        {
+            innerListChanged = true;
+        }
+
+        protected override void OnRemoveComplete(int index, object value)
+        {
+            innerListChanged = true;
+        }
+
 
         /// <summary>
         /// Returns null for an unknown ID. A null element or a repeated ReportID makes the rebuild

@@ -146,6 +146,16 @@ namespace IxsaZo.Portal.BizEntities
 			innerListChanged=true;
 		}
 
+		protected override void OnClearComplete()
+		{
+			innerListChanged=true;
+		}
+
+		protected override void OnRemoveComplete(int index, object value)
+		{
+			innerListChanged=true;
+		}
+
 		public ReportTypeObject Get(int recordID)
 		{
 			// The RecordID index is built on the first lookup and rebuilt when Add, Insert, Remove

@@ -23,7 +23,8 @@ namespace IxsaZo.Portal.BizEntities
 		/// </summary>
 		private int totalCount = 0;
 		/// <summary>
-		/// Add, Insert, Remove and Sort set this flag, and Get clears it when it rebuilds the map.
+		/// Add, Insert, Remove, RemoveAt, Clear and Sort set this flag, and Get clears it when it
+		/// rebuilds the map.
 		/// </summary>
 		private bool innerListChanged = false;
 
@@ -186,6 +187,16 @@ namespace IxsaZo.Portal.BizEntities
         public void Remove(SysFieldCaptionCustomObject value)
         {
             List.Remove(value);
+            this.innerListChanged = true;
+        }
+
+        protected override void OnClearComplete()
+        {
+            this.innerListChanged = true;
+        }
+
+        protected override void OnRemoveComplete(int index, object value)
+        {
             this.innerListChanged = true;
         }
         

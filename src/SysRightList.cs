@@ -161,6 +161,16 @@ namespace IxsaZo.Portal.BizEntities
 	        List.Remove(value);
 			innerListChanged = true;
 		}
+
+		protected override void OnClearComplete()
+		{
+			innerListChanged = true;
+		}
+
+		protected override void OnRemoveComplete(int index, object value)
+		{
+			innerListChanged = true;
+		}
 		
 		public SysRightObject Get(int rightID)
 		{	

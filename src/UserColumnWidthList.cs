@@ -33,8 +33,8 @@ namespace IxsaZo.Portal.BizEntities
         }
 
         /// <summary>
-        /// Set by Add, Insert, Remove and Sort, because those calls move items to other slots. The
-        /// next Get then rebuilds the Id-to-position index.
+        /// Set by Add, Insert, Remove, RemoveAt, Clear and Sort, because those calls move items to
+        /// other slots. The next Get then rebuilds the Id-to-position index.
         /// </summary>
         private bool innerListChanged = false;
 
@@ -132,6 +132,16 @@ namespace IxsaZo.Portal.BizEntities
         public void Remove(UserColumnWidthObject value)
         {
             this.List.Remove(value);
+            this.innerListChanged = true;
+        }
+
+        protected override void OnClearComplete()
+        {
+            this.innerListChanged = true;
+        }
+
+        protected override void OnRemoveComplete(int index, object value)
+        {
             this.innerListChanged = true;
         }
 

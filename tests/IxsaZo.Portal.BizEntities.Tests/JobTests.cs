@@ -113,7 +113,7 @@ namespace IxsaZo.Portal.BizEntities.Tests
         }
 
         [Fact]
-        public void GetFindsTheEntityByIdAfterSortAndAdd()
+        public void GetFindsTheEntityByIdAfterSortAddAndRemove()
         {
             ManList men = Men(5, 1, 4);
             Assert.Equal(5, men.Get(5).FieldID);
@@ -124,6 +124,10 @@ namespace IxsaZo.Portal.BizEntities.Tests
             men.Sort(ManList.ManSortBy.FieldIDOrderByAsc);
             Assert.Equal(4, men.Get(4).FieldID);
             Assert.Null(men.Get(2));
+            men.RemoveAt(0);
+            Assert.Equal(4, men.Get(4).FieldID);
+            men.Clear();
+            Assert.Null(men.Get(4));
 
             CompanyInfoList companies = new CompanyInfoList();
             CompanyInfoObject first = new CompanyInfoObject();
