@@ -697,275 +697,275 @@ namespace IxsaZo.Portal.BizEntities
             // Keys are written bare, without quotes. A reader of this text must accept unquoted
             // keys, as a JavaScript object literal does.
             sbJson.Append("ContactManID:");
-            // Each value is boxed to object before it is handed to the writer, so ints, strings
+            // WriteValue takes each value as object, so ints, strings
             // and dates all go through the same call.
-            JsonHelper.WriteValue(sbJson, (object)this.contactManID);
+            JsonHelper.WriteValue(sbJson, this.contactManID);
             sbJson.Append(",");
 
             sbJson.Append("ContactManName:");
-            JsonHelper.WriteValue(sbJson, (object)this.contactManName);
+            JsonHelper.WriteValue(sbJson, this.contactManName);
             sbJson.Append(",");
 
             sbJson.Append("BirthDay:");
-            JsonHelper.WriteValue(sbJson, (object)this.birthDay);
+            JsonHelper.WriteValue(sbJson, this.birthDay);
             sbJson.Append(",");
 
             sbJson.Append("BirthDay2:");
-            JsonHelper.WriteValue(sbJson, (object)this.birthDay2);
+            JsonHelper.WriteValue(sbJson, this.birthDay2);
             sbJson.Append(",");
 
             // The fifty custom fields are written in numeric order, each followed by a comma. With
             // all fifty empty, each still appears as a key with an empty value, so the output
             // always holds the same set of keys.
             sbJson.Append("CustomField1:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField1);
+            JsonHelper.WriteValue(sbJson, this.customField1);
             sbJson.Append(",");
 
             sbJson.Append("CustomField2:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField2);
+            JsonHelper.WriteValue(sbJson, this.customField2);
             sbJson.Append(",");
 
             sbJson.Append("CustomField3:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField3);
+            JsonHelper.WriteValue(sbJson, this.customField3);
             sbJson.Append(",");
 
             sbJson.Append("CustomField4:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField4);
+            JsonHelper.WriteValue(sbJson, this.customField4);
             sbJson.Append(",");
 
             sbJson.Append("CustomField5:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField5);
+            JsonHelper.WriteValue(sbJson, this.customField5);
             sbJson.Append(",");
 
             sbJson.Append("CustomField6:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField6);
+            JsonHelper.WriteValue(sbJson, this.customField6);
             sbJson.Append(",");
 
             sbJson.Append("CustomField7:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField7);
+            JsonHelper.WriteValue(sbJson, this.customField7);
             sbJson.Append(",");
 
             sbJson.Append("CustomField8:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField8);
+            JsonHelper.WriteValue(sbJson, this.customField8);
             sbJson.Append(",");
 
             sbJson.Append("CustomField9:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField9);
+            JsonHelper.WriteValue(sbJson, this.customField9);
             sbJson.Append(",");
 
             sbJson.Append("CustomField10:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField10);
+            JsonHelper.WriteValue(sbJson, this.customField10);
             sbJson.Append(",");
 
             sbJson.Append("CustomField11:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField11);
+            JsonHelper.WriteValue(sbJson, this.customField11);
             sbJson.Append(",");
 
             sbJson.Append("CustomField12:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField12);
+            JsonHelper.WriteValue(sbJson, this.customField12);
             sbJson.Append(",");
 
             sbJson.Append("CustomField13:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField13);
+            JsonHelper.WriteValue(sbJson, this.customField13);
             sbJson.Append(",");
 
             sbJson.Append("CustomField14:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField14);
+            JsonHelper.WriteValue(sbJson, this.customField14);
             sbJson.Append(",");
 
             sbJson.Append("CustomField15:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField15);
+            JsonHelper.WriteValue(sbJson, this.customField15);
             sbJson.Append(",");
 
             sbJson.Append("CustomField16:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField16);
+            JsonHelper.WriteValue(sbJson, this.customField16);
             sbJson.Append(",");
 
             sbJson.Append("CustomField17:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField17);
+            JsonHelper.WriteValue(sbJson, this.customField17);
             sbJson.Append(",");
 
             sbJson.Append("CustomField18:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField18);
+            JsonHelper.WriteValue(sbJson, this.customField18);
             sbJson.Append(",");
 
             sbJson.Append("CustomField19:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField19);
+            JsonHelper.WriteValue(sbJson, this.customField19);
             sbJson.Append(",");
 
             sbJson.Append("CustomField20:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField20);
+            JsonHelper.WriteValue(sbJson, this.customField20);
             sbJson.Append(",");
 
             sbJson.Append("CustomField21:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField21);
+            JsonHelper.WriteValue(sbJson, this.customField21);
             sbJson.Append(",");
 
             sbJson.Append("CustomField22:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField22);
+            JsonHelper.WriteValue(sbJson, this.customField22);
             sbJson.Append(",");
 
             sbJson.Append("CustomField23:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField23);
+            JsonHelper.WriteValue(sbJson, this.customField23);
             sbJson.Append(",");
 
             sbJson.Append("CustomField24:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField24);
+            JsonHelper.WriteValue(sbJson, this.customField24);
             sbJson.Append(",");
 
             sbJson.Append("CustomField25:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField25);
+            JsonHelper.WriteValue(sbJson, this.customField25);
             sbJson.Append(",");
 
             sbJson.Append("CustomField26:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField26);
+            JsonHelper.WriteValue(sbJson, this.customField26);
             sbJson.Append(",");
 
             sbJson.Append("CustomField27:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField27);
+            JsonHelper.WriteValue(sbJson, this.customField27);
             sbJson.Append(",");
 
             sbJson.Append("CustomField28:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField28);
+            JsonHelper.WriteValue(sbJson, this.customField28);
             sbJson.Append(",");
 
             sbJson.Append("CustomField29:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField29);
+            JsonHelper.WriteValue(sbJson, this.customField29);
             sbJson.Append(",");
 
             sbJson.Append("CustomField30:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField30);
+            JsonHelper.WriteValue(sbJson, this.customField30);
             sbJson.Append(",");
 
             sbJson.Append("CustomField31:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField31);
+            JsonHelper.WriteValue(sbJson, this.customField31);
             sbJson.Append(",");
 
             sbJson.Append("CustomField32:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField32);
+            JsonHelper.WriteValue(sbJson, this.customField32);
             sbJson.Append(",");
 
             sbJson.Append("CustomField33:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField33);
+            JsonHelper.WriteValue(sbJson, this.customField33);
             sbJson.Append(",");
 
             sbJson.Append("CustomField34:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField34);
+            JsonHelper.WriteValue(sbJson, this.customField34);
             sbJson.Append(",");
 
             sbJson.Append("CustomField35:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField35);
+            JsonHelper.WriteValue(sbJson, this.customField35);
             sbJson.Append(",");
 
             sbJson.Append("CustomField36:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField36);
+            JsonHelper.WriteValue(sbJson, this.customField36);
             sbJson.Append(",");
 
             sbJson.Append("CustomField37:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField37);
+            JsonHelper.WriteValue(sbJson, this.customField37);
             sbJson.Append(",");
 
             sbJson.Append("CustomField38:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField38);
+            JsonHelper.WriteValue(sbJson, this.customField38);
             sbJson.Append(",");
 
             sbJson.Append("CustomField39:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField39);
+            JsonHelper.WriteValue(sbJson, this.customField39);
             sbJson.Append(",");
 
             sbJson.Append("CustomField40:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField40);
+            JsonHelper.WriteValue(sbJson, this.customField40);
             sbJson.Append(",");
 
             sbJson.Append("CustomField41:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField41);
+            JsonHelper.WriteValue(sbJson, this.customField41);
             sbJson.Append(",");
 
             sbJson.Append("CustomField42:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField42);
+            JsonHelper.WriteValue(sbJson, this.customField42);
             sbJson.Append(",");
 
             sbJson.Append("CustomField43:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField43);
+            JsonHelper.WriteValue(sbJson, this.customField43);
             sbJson.Append(",");
 
             sbJson.Append("CustomField44:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField44);
+            JsonHelper.WriteValue(sbJson, this.customField44);
             sbJson.Append(",");
 
             sbJson.Append("CustomField45:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField45);
+            JsonHelper.WriteValue(sbJson, this.customField45);
             sbJson.Append(",");
 
             sbJson.Append("CustomField46:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField46);
+            JsonHelper.WriteValue(sbJson, this.customField46);
             sbJson.Append(",");
 
             sbJson.Append("CustomField47:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField47);
+            JsonHelper.WriteValue(sbJson, this.customField47);
             sbJson.Append(",");
 
             sbJson.Append("CustomField48:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField48);
+            JsonHelper.WriteValue(sbJson, this.customField48);
             sbJson.Append(",");
 
             sbJson.Append("CustomField49:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField49);
+            JsonHelper.WriteValue(sbJson, this.customField49);
             sbJson.Append(",");
 
             sbJson.Append("CustomField50:");
-            JsonHelper.WriteValue(sbJson, (object)this.customField50);
+            JsonHelper.WriteValue(sbJson, this.customField50);
             // This comma after CustomField50 is needed because more pairs follow.
             sbJson.Append(",");
 
             sbJson.Append("LastContactDate:");
-            JsonHelper.WriteValue(sbJson, (object)this.lastContactDate);
+            JsonHelper.WriteValue(sbJson, this.lastContactDate);
             sbJson.Append(",");
 
             sbJson.Append("Py:");
-            JsonHelper.WriteValue(sbJson, (object)this.py);
+            JsonHelper.WriteValue(sbJson, this.py);
             sbJson.Append(",");
 
             sbJson.Append("GroupID:");
-            JsonHelper.WriteValue(sbJson, (object)this.groupID);
+            JsonHelper.WriteValue(sbJson, this.groupID);
             sbJson.Append(",");
 
             sbJson.Append("GroupID2:");
-            JsonHelper.WriteValue(sbJson, (object)this.groupID2);
+            JsonHelper.WriteValue(sbJson, this.groupID2);
             sbJson.Append(",");
 
             sbJson.Append("GroupName:");
-            JsonHelper.WriteValue(sbJson, (object)this.groupName);
+            JsonHelper.WriteValue(sbJson, this.groupName);
             sbJson.Append(",");
 
             sbJson.Append("IsLock:");
-            JsonHelper.WriteValue(sbJson, (object)this.isLock);
+            JsonHelper.WriteValue(sbJson, this.isLock);
             sbJson.Append(",");
 
             sbJson.Append("IsValid:");
-            JsonHelper.WriteValue(sbJson, (object)this.isValid);
+            JsonHelper.WriteValue(sbJson, this.isValid);
             sbJson.Append(",");
 
             sbJson.Append("UserID:");
-            JsonHelper.WriteValue(sbJson, (object)this.userID);
+            JsonHelper.WriteValue(sbJson, this.userID);
             sbJson.Append(",");
 
             sbJson.Append("AddTime:");
-            JsonHelper.WriteValue(sbJson, (object)this.addTime);
+            JsonHelper.WriteValue(sbJson, this.addTime);
             sbJson.Append(",");
 
             sbJson.Append("UpdateTime:");
-            JsonHelper.WriteValue(sbJson, (object)this.updateTime);
+            JsonHelper.WriteValue(sbJson, this.updateTime);
             sbJson.Append(",");
 
             sbJson.Append("Remark:");
-            JsonHelper.WriteValue(sbJson, (object)this.remark);
+            JsonHelper.WriteValue(sbJson, this.remark);
             sbJson.Append(",");
 
             // ColorID is the last pair, so no comma follows it. A field added after it needs a
             // comma appended here, and the new last pair must not end with one.
             sbJson.Append("ColorID:");
-            JsonHelper.WriteValue(sbJson, (object)this.colorID);
+            JsonHelper.WriteValue(sbJson, this.colorID);
 
             // Closes the object opened at the top. Output is a single line with no whitespace
             // between pairs.

@@ -65,7 +65,7 @@ namespace IxsaZo.Portal.BizEntities
 			accountNo  = string.Empty;
 			termOfReceive  = string.Empty;
 			currency  = string.Empty;
-			taxRate  = (decimal)0;
+			taxRate  = 0M;
 			py  = string.Empty;
 			status  = 0;
 			addTime = DateTime.MinValue;
