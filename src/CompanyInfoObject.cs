@@ -356,11 +356,9 @@ namespace IxsaZo.Portal.BizEntities
         /// </summary>
         public override bool Equals(object obj)
         {
-            bool result = (obj != null);
-            if (!result)
+            if (obj == null)
                 return false;
-            result = (this.GetType() == obj.GetType());
-            if (!result)
+            if (this.GetType() != obj.GetType())
                 return false;
             CompanyInfoObject companyInfoObject = obj as CompanyInfoObject;
             return this.companyID.Equals(companyInfoObject.CompanyID);            

@@ -232,7 +232,7 @@ namespace IxsaZo.Portal.BizEntities {
         public enum ContactGroupSortBy { GroupIDOrderByAsc, GroupIDOrderByDesc };
         private sealed class ContactGroupListComparer : IComparer
         {
-            private ContactGroupSortBy sortBy = new ContactGroupSortBy();
+            private ContactGroupSortBy sortBy;
 
             public ContactGroupListComparer()
             {

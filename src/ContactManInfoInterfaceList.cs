@@ -234,7 +234,7 @@ namespace IxsaZo.Portal.BizEntities {
         public enum ContactManInfoInterfaceSortBy { InterfaceIDOrderByAsc, InterfaceIDOrderByDesc };
         private sealed class ContactManInfoInterfaceListComparer : IComparer
         {
-            private ContactManInfoInterfaceSortBy sortBy = new ContactManInfoInterfaceSortBy();
+            private ContactManInfoInterfaceSortBy sortBy;
 
             public ContactManInfoInterfaceListComparer()
             {

@@ -304,9 +304,9 @@ namespace IxsaZo.Portal.BizEntities
             }
         }
 
-        public InvGoodsUnitList.InvGoodsUnitListEnumerator GetEnumerator()
+        public InvGoodsUnitListEnumerator GetEnumerator()
         {
-            return new InvGoodsUnitList.InvGoodsUnitListEnumerator(this);
+            return new InvGoodsUnitListEnumerator(this);
         }
     }
 }

@@ -233,7 +233,7 @@ namespace IxsaZo.Portal.BizEntities {
         public enum InvOutboundListSortBy { OutboundListIDOrderByAsc, OutboundListIDOrderByDesc };
         private sealed class InvOutboundListListComparer : IComparer
         {
-            private InvOutboundListSortBy sortBy = new InvOutboundListSortBy();
+            private InvOutboundListSortBy sortBy;
 
             public InvOutboundListListComparer()
             {

@@ -767,7 +767,7 @@ namespace IxsaZo.Portal.BizEntities
             // The static object.Equals returns true when both sides are null and false when only
             // one is. Only when both are non-null does it call the override, so == never throws on
             // null operands.
-            return InvOutboundListObject.Equals(sourceObject, targetObject);
+            return object.Equals(sourceObject, targetObject);
         }
 
         /// <summary>

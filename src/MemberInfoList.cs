@@ -231,7 +231,7 @@ namespace IxsaZo.Portal.BizEntities {
         public enum MemberInfoSortBy { MemberIDOrderByAsc, MemberIDOrderByDesc };
         private sealed class MemberInfoListComparer : IComparer
         {
-            private MemberInfoSortBy sortBy = new MemberInfoSortBy();
+            private MemberInfoSortBy sortBy;
 
             public MemberInfoListComparer()
             {

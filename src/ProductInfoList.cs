@@ -114,7 +114,7 @@ namespace IxsaZo.Portal.BizEntities
 		/// <param name="value">An array of type <see cref="ProductInfoObject"/> containing the objects to add to the collection.</param>
 		public void AddRange(ProductInfoObject[] value)
 		{
-			for (int i = 0; (i < value.Length); i = (i + 1))
+			for (int i = 0; i < value.Length; i++)
 			{
 				// Each item goes through Add, so the cache flag is set the same way as for single
 				// additions.
@@ -128,7 +128,7 @@ namespace IxsaZo.Portal.BizEntities
 		/// <param name="value">A <see cref="ProductInfoList"/> containing the objects to add to the collection.</param>
 		public void AddRange(ProductInfoList value)
 		{
-			for (int i = 0; (i < value.Count); i = (i + 1))
+			for (int i = 0; i < value.Count; i++)
 			{
 				this.Add(value.List[i] as ProductInfoObject);
 			}
@@ -141,7 +141,7 @@ namespace IxsaZo.Portal.BizEntities
 		/// <returns><see langword="true"/> if the <see cref="ProductInfoList"/> contains the specified object; otherwise, <see langword="false"/>.</returns>
 		public bool Contains(ProductInfoObject value)
 		{
-			if( (this.IndexOf(value) > -1) )
+			if( this.IndexOf(value) > -1 )
 			{
 				return true;
 			}
@@ -238,8 +238,7 @@ namespace IxsaZo.Portal.BizEntities
 			int index;
 			// The ID is converted to a string the same way the keys were built, so 42 is looked up
 			// as "42". An ID that is not present returns null rather than throwing.
-			bool flag = indexerForPrimaryKeys.TryGetValue(productID + "", out index);
-			if (flag == true)
+			if (indexerForPrimaryKeys.TryGetValue(productID + "", out index))
 				return this.List[index] as ProductInfoObject;
 			else
 				return null;

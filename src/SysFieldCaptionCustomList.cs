@@ -218,14 +218,14 @@ namespace IxsaZo.Portal.BizEntities
 					// Dictionary.Add throws ArgumentException on a second item with the same
 					// CustomID. A null item or one of another type throws NullReferenceException
 					// here.
-					this.indexerForPrimaryKeys.Add(string.Concat(new string[] { objSysFieldCaptionCustomObject.CustomID.ToString() }), i);
+					this.indexerForPrimaryKeys.Add(objSysFieldCaptionCustomObject.CustomID.ToString(), i);
 				}
 			}
 
 			int itemIndex;
 			// The key is built the same way as in the rebuild loop, so both sides use the same
 			// int-to-string conversion.
-			if (this.indexerForPrimaryKeys.TryGetValue(string.Concat(new string[] { customID.ToString() }), out itemIndex))
+			if (this.indexerForPrimaryKeys.TryGetValue(customID.ToString(), out itemIndex))
 				return this.List[itemIndex] as SysFieldCaptionCustomObject;
             return null;
         }

@@ -69,15 +69,13 @@ namespace IxsaZo.Portal.BizEntities
 			jsonStr.Append(",");
 			jsonStr.Append("List:");
 			jsonStr.Append("[");
-			int ji=0;
 			for(int i=0;i<this.List.Count;i++)
 			{
 				JsonHelper.WriteValue(jsonStr,this.List[i]);
 				jsonStr.Append(",");
-				ji++;
 			}
 			// Drops the comma after the last item; an empty list leaves List:[].
-			if(ji>0)
+			if(this.List.Count>0)
 				jsonStr.Length --;
 			jsonStr.Append("]");
 			jsonStr.Append("}");
@@ -205,8 +203,7 @@ namespace IxsaZo.Portal.BizEntities
 		public int TotalPages(int pageSize)
 		{ 
 			if(this.InnerList.Count == 0) return 1;			
-			int pageCount;
-			pageCount = this.InnerList.Count / pageSize;
+			int pageCount = this.InnerList.Count / pageSize;
 			if(this.InnerList.Count % pageSize > 0 ) ++pageCount;
 			return pageCount;
 		}
