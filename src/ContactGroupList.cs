@@ -141,8 +141,8 @@ namespace IxsaZo.Portal.BizEntities {
                 innerListChanged = false;
                 indexerForPrimaryKeys = new Dictionary<string, int>();
                 for(int i=0; i<List.Count; i++){
-                    ContactGroupObject onelist = List[i] as ContactGroupObject;
-                    indexerForPrimaryKeys.Add( onelist.GroupID.ToString(), i);
+                    ContactGroupObject item = List[i] as ContactGroupObject;
+                    indexerForPrimaryKeys.Add( item.GroupID.ToString(), i);
                 }
             }
             

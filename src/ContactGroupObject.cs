@@ -194,8 +194,8 @@ namespace IxsaZo.Portal.BizEntities
 			if (object.Equals(obj, null)) { return false; }
 			if (this.GetType() != obj.GetType()) { return false; }
 
-			ContactGroupObject conntactGroupObject = obj as ContactGroupObject;
-			return this.groupID.Equals(conntactGroupObject.GroupID);
+			ContactGroupObject contactGroupObject = obj as ContactGroupObject;
+			return this.groupID.Equals(contactGroupObject.GroupID);
 		}
 
 		/// <summary>

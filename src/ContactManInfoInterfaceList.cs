@@ -142,8 +142,8 @@ namespace IxsaZo.Portal.BizEntities {
                 innerListChanged = false;
                 indexerForPrimaryKeys = new Dictionary<string, int>();
                 for(int i=0; i<List.Count; i++){
-                    ContactManInfoInterfaceObject onelist = List[i] as ContactManInfoInterfaceObject;
-                    indexerForPrimaryKeys.Add( onelist.InterfaceID.ToString(), i);
+                    ContactManInfoInterfaceObject item = List[i] as ContactManInfoInterfaceObject;
+                    indexerForPrimaryKeys.Add( item.InterfaceID.ToString(), i);
                 }
             }
             

@@ -149,9 +149,9 @@ namespace IxsaZo.Portal.BizEntities
 		/// </summary>
 		public void AddRange( InvOutboundListDetailObject[] value )
 		{
-			for ( int item = 0; item < value.Length; item ++ )
+			for ( int i = 0; i < value.Length; i ++ )
 			{
-				this.Add( value[item] );
+				this.Add( value[i] );
 			}
 		}
 		
@@ -160,11 +160,11 @@ namespace IxsaZo.Portal.BizEntities
 		/// </summary>
 		public void AddRange( InvOutboundListDetailList value )
 		{
-			for ( int item = 0; item < value.Count; item ++ )
+			for ( int i = 0; i < value.Count; i ++ )
 			{
 				// Items are taken with as, so an entry that is not an InvOutboundListDetailObject
 				// would be added as null.
-				this.Add( value.List[item] as InvOutboundListDetailObject );
+				this.Add( value.List[i] as InvOutboundListDetailObject );
 			}
 		}
 		
@@ -301,9 +301,9 @@ namespace IxsaZo.Portal.BizEntities
 			if (end > InnerList.Count - 1)
 				end = InnerList.Count - 1;
 		    InvOutboundListDetailList result = new InvOutboundListDetailList();
-		    for (int item = begin; item <= end; item++)
+		    for (int i = begin; i <= end; i++)
 		    {
-		    	result.Add(InnerList[item] as InvOutboundListDetailObject);
+		    	result.Add(InnerList[i] as InvOutboundListDetailObject);
 		    }
 		    return result;
 		}

@@ -141,8 +141,8 @@ namespace IxsaZo.Portal.BizEntities {
                 innerListChanged = false;
                 indexerForPrimaryKeys = new Dictionary<string, int>();
                 for(int i=0; i<List.Count; i++){
-                    InvOutboundListObject onelist = List[i] as InvOutboundListObject;
-                    indexerForPrimaryKeys.Add( onelist.OutboundListID.ToString(), i);
+                    InvOutboundListObject item = List[i] as InvOutboundListObject;
+                    indexerForPrimaryKeys.Add( item.OutboundListID.ToString(), i);
                 }
             }
             

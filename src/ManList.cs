@@ -66,13 +66,13 @@ namespace IxsaZo.Portal.BizEntities
             sb.Append(",");
             sb.Append("List:");
             sb.Append("[");
-            int list_Count = List.Count;
-            for (int i = 0; i < list_Count; i++)
+            int count = List.Count;
+            for (int i = 0; i < count; i++)
             {
                 JsonHelper.WriteValue(sb, List[i]);
                 sb.Append(",");
             }
-            if (list_Count > 0)
+            if (count > 0)
             {
                 // Drops the comma after the last element. This is skipped when the list is empty,
                 // so the output stays "[]".
@@ -229,11 +229,11 @@ namespace IxsaZo.Portal.BizEntities
                     indexerForPrimaryKeys.Add(manObject.FieldID.ToString(), i);
                 }
             }
-            int integer;
+            int index;
 
-            if (indexerForPrimaryKeys.TryGetValue(fieldID.ToString(), out integer))
+            if (indexerForPrimaryKeys.TryGetValue(fieldID.ToString(), out index))
             {
-                return List[integer] as ManObject;
+                return List[index] as ManObject;
             }
             // An ID that is not present yields null rather than an exception.
             return null;
@@ -271,12 +271,12 @@ namespace IxsaZo.Portal.BizEntities
             // The last page is clipped to the final record: with 25 records, page 3 covers indices
             // 20 to 24.
             if (to > InnerList.Count - 1) to = InnerList.Count - 1;
-            ManList model = new ManList();
+            ManList pageList = new ManList();
             for (int i = from; i <= to; i++)
             {
-                model.Add(InnerList[i] as ManObject);
+                pageList.Add(InnerList[i] as ManObject);
             }
-            return model;
+            return pageList;
         }
 
         /// <summary>

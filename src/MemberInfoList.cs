@@ -141,8 +141,8 @@ namespace IxsaZo.Portal.BizEntities {
                 innerListChanged = false;
                 indexerForPrimaryKeys = new Dictionary<string, int>();
                 for(int i=0; i<List.Count; i++){
-                    MemberInfoObject onelist = List[i] as MemberInfoObject;
-                    indexerForPrimaryKeys.Add( onelist.MemberID.ToString(), i);
+                    MemberInfoObject item = List[i] as MemberInfoObject;
+                    indexerForPrimaryKeys.Add( item.MemberID.ToString(), i);
                 }
             }
             

@@ -256,10 +256,10 @@ namespace IxsaZo.Portal.BizEntities
             if (this.InnerList.Count == 0) return 1;
             // This is ceiling division. For example, 23 items with pageSize 10 gives 2 full pages
             // plus 1 partial page, for 3 in total.
-            int v_totalPages = this.InnerList.Count / pageSize;
+            int totalPages = this.InnerList.Count / pageSize;
             if (this.InnerList.Count % pageSize > 0)
-                v_totalPages += 1;
-            return v_totalPages;
+                totalPages += 1;
+            return totalPages;
         }
 
         /// <summary>
@@ -275,14 +275,14 @@ namespace IxsaZo.Portal.BizEntities
             if (this.InnerList.Count == 0) return null;
             // pageIndex is 1-based. With 23 items and pageSize 10, page 3 starts at 20, and its
             // end of 29 is clamped to 22, giving 3 items.
-            int v_beginIndex = pageSize * (pageIndex - 1);
-            int v_endIndex = v_beginIndex + pageSize - 1;
-            if (v_endIndex > this.InnerList.Count - 1)
-                v_endIndex = this.InnerList.Count - 1;
-            ProductInfoList v_paginationList = new ProductInfoList();
-            for (int i = v_beginIndex; i <= v_endIndex; i++)
-                v_paginationList.Add(this.InnerList[i] as ProductInfoObject);
-            return v_paginationList;
+            int beginIndex = pageSize * (pageIndex - 1);
+            int endIndex = beginIndex + pageSize - 1;
+            if (endIndex > this.InnerList.Count - 1)
+                endIndex = this.InnerList.Count - 1;
+            ProductInfoList pageList = new ProductInfoList();
+            for (int i = beginIndex; i <= endIndex; i++)
+                pageList.Add(this.InnerList[i] as ProductInfoObject);
+            return pageList;
         }
         #endregion
 

@@ -148,9 +148,9 @@ namespace IxsaZo.Portal.BizEntities
 		/// </summary>
 		public void AddRange( UserInfoObject[] value )
 		{
-			for ( int item = 0; item < value.Length; item ++ )
+			for ( int i = 0; i < value.Length; i ++ )
 			{
-				this.Add( value[item] );
+				this.Add( value[i] );
 			}
 		}
 		
@@ -159,11 +159,11 @@ namespace IxsaZo.Portal.BizEntities
 		/// </summary>
 		public void AddRange( UserInfoList value )
 		{
-			for ( int item = 0; item < value.Count; item ++ )
+			for ( int i = 0; i < value.Count; i ++ )
 			{
 				// Items are taken with as, so an entry that is not a UserInfoObject would be added
 				// as null.
-				this.Add( value.List[item] as UserInfoObject );
+				this.Add( value.List[i] as UserInfoObject );
 			}
 		}
 		
@@ -303,9 +303,9 @@ namespace IxsaZo.Portal.BizEntities
 			if (end > InnerList.Count - 1)
 				end = InnerList.Count - 1;
 		    UserInfoList result = new UserInfoList();
-		    for (int item = begin; item <= end; item++)
+		    for (int i = begin; i <= end; i++)
 		    {
-		    	result.Add(InnerList[item] as UserInfoObject);
+		    	result.Add(InnerList[i] as UserInfoObject);
 		    }
 		    return result;
 		}
