@@ -115,7 +115,7 @@ namespace IxsaZo.Portal.BizEntities
         {
             for (int i = 0; i < value.Count; i++)
             {
-                this.Add((value.List[i]) as FieldCustomObject);
+                this.Add(value.List[i] as FieldCustomObject);
             }
         }
 		
@@ -304,11 +304,11 @@ namespace IxsaZo.Portal.BizEntities
                     case FieldCustomSortBy.CustomIDOrderByAsc:
                         // The as casts give null for non-FieldCustomObject items, which would
                         // throw NullReferenceException here.
-                        return ((x as FieldCustomObject).CustomID).CompareTo((y as FieldCustomObject).CustomID);
+                        return (x as FieldCustomObject).CustomID.CompareTo((y as FieldCustomObject).CustomID);
                     case FieldCustomSortBy.CustomIDOrderByDesc:
                         // Descending order comes from swapping x and y, not from negating the
                         // result.
-                        return ((y as FieldCustomObject).CustomID).CompareTo((x as FieldCustomObject).CustomID);
+                        return (y as FieldCustomObject).CustomID.CompareTo((x as FieldCustomObject).CustomID);
                     default:
                         return ((FieldCustomObject)x).CustomID.CompareTo(((FieldCustomObject)y).CustomID);
                 }
